@@ -1,0 +1,43 @@
+using System;
+
+using Common.Interfaces.Enums;
+using Common.Interfaces.Hardware;
+
+using Dgs.MvvmTools.Helpers.Implementations;
+
+namespace Common.Interfaces.Core.Common
+{
+    public class HardwareChangedEventArgs
+    {
+        /// <summary>
+        /// Hardware must not be null; Id and Name are read from it at once, Serial only if Device
+        /// is present.
+        /// </summary>
+        public HardwareChangedEventArgs(ModuleId moduleId, IHardware hardware, object data)
+        {
+            ModuleId = moduleId;
+            Hardware = hardware;
+            Data = data;
+            Id = hardware.Id;
+            Name = hardware.Name;
+            Serial = hardware.Device?.Serial;
+        }
+        public HardwareChangedEventArgs(ModuleId moduleId, string id, string name, string serial, DateTime? calibrationTime = null, object data = null)
+        {
+            ModuleId = moduleId;
+            Id = id;
+            Name = name;
+            Serial = serial;
+            CalibrationTime = calibrationTime;
+            Data = data;
+        }
+
+        public ModuleId ModuleId { get; set; }
+        public IHardware Hardware { get; set; }
+        public string Id { get; set; }
+        public string Name { get; set; }
+        public string Serial { get; set; }
+        public DateTime? CalibrationTime { get; set; }
+        public object Data { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Common.Interfaces.Enums
+{
+	/// <summary>
+	/// Level reference for audio values; Undefined is the zero default.
+	/// </summary>
+	public enum AudioMode
+	{
+		Undefined,
+		HL,
+		SPL,
+		Absolute,
+	}
+}

@@ -1,0 +1,12 @@
+namespace Common.Interfaces.Enums
+{
+	public enum ReflexStatus
+	{
+		/// <summary>
+		/// Undefined is zero, so default means not yet tested.
+		/// </summary>
+		Undefined,
+		Found,
+		NotFound,
+	}
+}

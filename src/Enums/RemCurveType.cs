@@ -1,0 +1,22 @@
+using Seldavex.MvvmTools.Converters;
+
+namespace Common.Interfaces.Enums
+{
+	/// <summary>
+	/// The list of curve types currently supported in the Rem module.
+	/// </summary>
+	[EnumName("CurveType")]
+	public enum RemCurveType
+	{
+		/// <summary>
+		/// EnumName maps this to CurveType; Undefined is the zero default.
+		/// </summary>
+		Undefined,
+		Output,
+		Input,
+		Gain,
+		Spl,
+		EqSpl,
+		GainDiff,
+	}
+}
