@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-using Dgs.MvvmTools.Helpers.Implementations;
+using Seldavex.MvvmTools.Helpers.Implementations;
 
 namespace Common.Interfaces.Data
 {

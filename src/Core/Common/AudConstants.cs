@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using Common.Interfaces.Devices;
 using Common.Interfaces.Hardware;
-using Dgs.MvvmTools.Converters;
-using Dgs.MvvmTools.Core;
+using Seldavex.MvvmTools.Converters;
 
 namespace Common.Interfaces.Core.Common
 {

@@ -3,7 +3,7 @@ using System;
 using Common.Interfaces.Enums;
 using Common.Interfaces.Hardware;
 
-using Dgs.MvvmTools.Helpers.Implementations;
+using Seldavex.MvvmTools.Helpers.Implementations;
 
 namespace Common.Interfaces.Core.Common
 {

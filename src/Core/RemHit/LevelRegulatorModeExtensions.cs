@@ -1,4 +1,4 @@
-using Dgs.MvvmTools.Helpers.Implementations;
+using Seldavex.MvvmTools.Helpers.Implementations;
 
 namespace Common.Interfaces.Core.RemHit
 {
