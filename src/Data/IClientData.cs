@@ -7,7 +7,7 @@ namespace Common.Interfaces.Data
     /// <summary>
     /// Plain client data, cloneable apart from sessions and journals.
     /// </summary>
-    public interface IClientData : IAddress
+    public partial interface IClientData : IAddress
     {
         Guid Guid { get; set; }
         /// <summary>

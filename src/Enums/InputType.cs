@@ -1,14 +1,15 @@
-using Dgs.MvvmTools.Helpers.Implementations;
+using Seldavex.MvvmTools.Helpers.Implementations;
 
 namespace Common.Interfaces.Enums
 {
     /// <summary>
+    /// The list of input types used in the system.
     /// Values are explicit so they can be stored; Reference starts at 100 and the following members
     /// count up from there (Coupler = 101 … TubeRight = 105).
     /// </summary>
     public enum InputType
     {
-        Undefined = -1, Usb1 = 0, Mic1 = 1, Usb2 = 2, Mic2 = 3,
+        Undefined = -1, Usb1 = 0, Mic1 = 1, Usb2 = 2, Mic2 = 3, TalkBack = 4,
         ToneGenerator1 = 40, ToneGenerator2 = 41,
         Reference = 100, Coupler, RefLeft, RefRight, TubeLeft, TubeRight,
     }

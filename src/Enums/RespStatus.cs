@@ -1,20 +1,39 @@
-using Dgs.MvvmTools.Converters;
+using Seldavex.MvvmTools.Converters;
 
 namespace Common.Interfaces.Enums
 {
     /// <summary>
+    /// The AC/BC/FF status. Could be normal or masked.
     /// DidNotTest and CouldNotTest sit at 100 and 200 so range checks on Error..NotHeard never
     /// include them.
     /// </summary>
     [System.Runtime.Serialization.DataContract]
     public enum AudStatus
     {
+        /// <summary>
+        /// Undefined is zero, so a default value means no status was stored.
+        /// </summary>
         Undefined = 0,
+        /// <summary>
+        /// The heard
+        /// </summary>
         Heard,
         Error,
+        /// <summary>
+        /// The no response
+        /// </summary>
         NoResponse,
+        /// <summary>
+        /// The not heard
+        /// </summary>
         NotHeard,
+        /// <summary>
+        /// The did not test
+        /// </summary>
         DidNotTest = 100,
+        /// <summary>
+        /// The could not test
+        /// </summary>
         CouldNotTest = 200,
     }
 }

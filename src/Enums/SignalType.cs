@@ -1,47 +1,138 @@
 using System;
 using System.Linq;
 
-using Dgs.MvvmTools.Converters;
-using Dgs.MvvmTools.Core;
+using Seldavex.MvvmTools.Converters;
 
 namespace Common.Interfaces.Enums
 {
     /// <summary>
+    /// All signals possible for any test.
     /// Values are ordinal up to IstsMpo (29), so inserting a member before it shifts every later
     /// value and breaks stored or serialized numbers; custom slots are pinned at 31-40 and 41-50.
     /// </summary>
     public enum SignalType
     {					
         Undefined = 0,
+        /// <summary>
+        /// No signal
+        /// </summary>
         Silent,
+        /// <summary>
+        /// The tone signal
+        /// </summary>
         Tone,
+        /// <summary>
+        /// The warble tone signal
+        /// </summary>
         Warble,
+        /// <summary>
+        /// The NBN signal generator
+        /// </summary>
         Narrowband,
+        /// <summary>
+        /// The NBN Masking signal generator
+        /// </summary>
         NarrowbandMasking,
+        /// <summary>
+        /// The white noise
+        /// </summary>
         WhiteNoise,
+        /// <summary>
+        /// The speech noise
+        /// </summary>
         SpeechNoise,
+        /// <summary>
+        /// The speech
+        /// </summary>
         Speech,
+        /// <summary>
+        /// The pink noise
+        /// </summary>
         PinkNoise,
+        /// <summary>
+        /// The BBN white
+        /// </summary>
         BbnWhite,
+        /// <summary>
+        /// The BBN pink
+        /// </summary>
         BbnPink,
+        /// <summary>
+        /// The BBN ANSI
+        /// </summary>
         BbnAnsi,
+        /// <summary>
+        /// The BBN byrne
+        /// </summary>
         BbnByrne,
+        /// <summary>
+        /// The PRN white
+        /// </summary>
         PrnWhite,
+        /// <summary>
+        /// The PRN pink
+        /// </summary>
         PrnPink,
+        /// <summary>
+        /// The PRN ANSI
+        /// </summary>
         PrnAnsi,
+        /// <summary>
+        /// The PRN byrne
+        /// </summary>
         PrnByrne,
+        /// <summary>
+        /// The chirp
+        /// </summary>
         Chirp,
+        /// <summary>
+        /// The tinnitus
+        /// </summary>
         Tinnitus,
+        /// <summary>
+        /// Speech from microphone
+        /// </summary>
         Microphone,
+        /// <summary>
+        /// The tone generator 1
+        /// </summary>
         ToneGenerator1,
+        /// <summary>
+        /// The tone generator 2
+        /// </summary>
         ToneGenerator2,
+        /// <summary>
+        /// Wave file from the UsbAudDevice folder
+        /// </summary>
         Wave,
+        /// <summary>
+        /// CD sound
+        /// </summary>
         Cd,
+        /// <summary>
+        /// The AUX
+        /// </summary>
         Aux,
+        /// <summary>
+        /// The external
+        /// </summary>
         External,
+        /// <summary>
+        /// The icra
+        /// </summary>
         Icra,
+        /// <summary>
+        /// The ists
+        /// </summary>
         Ists,
+        /// <summary>
+        /// The ists MPO
+        /// </summary>
         IstsMpo,
+        /// <summary>
+        /// The rainbow passage
+        /// </summary>
+        RainbowPassage = 30,
         /// <summary>
         /// Only the first and last custom slots are named; range checks use these bounds, so values
         /// between them are valid without a name.

@@ -1,17 +1,21 @@
 using System;
 using System.Linq;
 using System.Text;
-using Dgs.MvvmTools.Attributes;
-using Dgs.MvvmTools.Converters;
+using Seldavex.MvvmTools.Attributes;
+using Seldavex.MvvmTools.Converters;
 
 namespace Common.Interfaces.Enums
 {
     /// <summary>
+    /// The list of tests ID and their offset in arrays.
     /// Values are explicit and not in declaration order (VideoOtoscopy is 44); ToModuleId relies on
     /// these numeric ranges, so renumbering changes module mapping.
     /// </summary>
     public enum TestId
     {
+        /// <summary>
+        /// Members are offsets in arrays; new ones must not shift later values.
+        /// </summary>
         Undefined = 0,
 		// Visual
 		VideoOtoscopy = 44,
@@ -63,6 +67,82 @@ namespace Common.Interfaces.Enums
         VROA = 100,
         [LocalAlt("Test")]
         TraditionalVRA,
+
+        ToneAudiometry = 102,
+        WordRecognition,
+        SpeechRecognition,
+        QuickSin,
+        ToneDecay,
+        Stenger,
+        Sisi,
+        Ablb,
+        ACT,
+        AudReserve1,
+        AudReserve2,
+        AudReserve3,
+        AudReserve4,
+        AudReserve5,
+        /// <summary>
+        /// Reserve slots hold values so later tests keep their offsets.
+        /// </summary>
+        AudReserveLast,
+        Target,
+        /// <summary>
+        /// Sum the REAG and REOG in quadrature.
+        /// </summary>
+        REOE,
+        /// <summary>
+        /// Speech weight difference between REUR (sound pressure of the speech at the eardrum in the unaided condition)
+        /// and the REAR along with hearing aid type and hearing aid circuitry.
+        /// </summary>
+        RECD,
+        LiveSpeechMap,
+        HlLiveSpeechMap,
+        Percentiles,
+        /// <summary>
+        /// Rem MPO.
+        /// </summary>
+        MPO,
+        RemReserve1,
+        RemReserve2,
+        RemReserve3,
+        RemReserve4,
+        RemReserve5,
+        RemReserve6,
+        RemReserveLast,
+        Tymp,
+        Reflex,
+        TympReserve1,
+        TympReserve2,
+        TympReserveLast,
+        Hit,
+        /// <summary>
+        /// HitTestId copies these values, so they must stay stable.
+        /// </summary>
+        Ospl90,
+        FullOnGain,
+        ReferenceTestGain,
+        FrequencyResponse,
+        EquivalentInputNoise,
+        HarmonicDistortion,
+        BatteryCurrent,
+        InductionCoil,
+        HitFitting,
+        HitMPO,
+        HitReserve1,
+        HitReserve2,
+        HitReserve3,
+        HitReserveLast,
+        Reserve1,
+        VngGaze,
+        VngCaloric,
+        VngSpontaneous,
+        VngSmoothPursuit,
+        VngOptokinetic,
+        VngSaccade,
+        Sampling,
+        CouplerSPL,
+        CouplerGain,
 
         // For Report
         Adjustment = 0x1000,

@@ -15,6 +15,10 @@ namespace Common.Interfaces.Enums
 		Powered			= 0x08,
 		NoCalibration	= 0x10,
 		HasLed			= 0x20,
+		/// <summary>
+		/// Stereo is a flag of its own but IsStereo only tests that Mono is clear.
+		/// </summary>
+		Stereo			= 0x40,
 		Virtual			= 0x10000000,
 	}
 }

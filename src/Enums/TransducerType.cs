@@ -1,26 +1,35 @@
 using System;
-using Dgs.MvvmTools.Attributes;
-using Dgs.MvvmTools.Converters;
+using System.Runtime.Serialization;
+using Seldavex.MvvmTools.Attributes;
+using Seldavex.MvvmTools.Converters;
 
 namespace Common.Interfaces.Enums
 {
 	/// <summary>
-	/// Bit values; Stereo is a flag of its own but IsStereo only tests that Mono is clear.
+	/// Specifies the type of a transducer.
 	/// </summary>
-	public enum TransducerFlags
-	{
-		None = 0,
-		Mono = 1, Stereo = 2,
-		HighFrequency = 8, NoCalibration = 0x10,
-		Powered = 0x80,
-		Virtual = 0x100,
-	}
-
+	[DataContract]
 	public enum TransducerType
 	{
+		/// <summary>
+		/// Transducer uninitialized
+		/// </summary>
+		[EnumMember]
 		Undefined,
+		/// <summary>
+		/// Bone conductor transducer
+		/// </summary>
+		[EnumMember]
 		BC,
+		/// <summary>
+		/// Air conduction transducer
+		/// </summary>
+		[EnumMember]
 		AC,
+		/// <summary>
+		/// Free Field transducer
+		/// </summary>
+		[EnumMember]
         FF,
     }
 }

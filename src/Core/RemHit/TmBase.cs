@@ -1,20 +1,8 @@
 using System;
 using System.Linq;
 using Common.Interfaces.Enums;
-using Dgs.MvvmTools.Converters;
+using Seldavex.MvvmTools.Converters;
 
-namespace Common.Interfaces.Core.RemHit
-{
-    [Flags]
-    public enum RemHitMicsFlags
-    {
-        Left = 0x01,
-        Right = 0x02,
-        Reference = 0x04,
-        Probe = 0x08,
-        Box = 0x10,
-    }
-}
 namespace Common.Interfaces.Core.RemHit
 {
     public static class RemHitMicExtensions
