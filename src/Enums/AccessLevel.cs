@@ -19,5 +19,7 @@ namespace Common.Interfaces.Enums
 
 		Lowest = Restricted,
 		Highest = Developer,
+		SimpleUser = User,
+		TopUser = Administrator,
 	}
 }

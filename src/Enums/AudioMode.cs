@@ -6,6 +6,7 @@ namespace Common.Interfaces.Enums
 	public enum AudioMode
 	{
 		Undefined,
+		Default = Undefined,
 		HL,
 		SPL,
 		Absolute,

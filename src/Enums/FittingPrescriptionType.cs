@@ -16,6 +16,8 @@ namespace Common.Interfaces.Enums
 		NalNl1,
 		[Description("DSL5.0")]
 		Dsl,
+		[Description("DSL Cochlear")]
+		DSLCochlear,
 		[Description("NAL-RP")]
 		NalRp,
 		[Description("NAL-R")]
@@ -29,7 +31,9 @@ namespace Common.Interfaces.Enums
 		[Description("1/2 Gain")]
 		HalfGain,
 		[Description("1/3 Gain")]
-		ThirdGain,		
+		ThirdGain,
+		[Description("CM3")]
+		CM3,
 		CustomStatic,
 		CustomDynamic
 	}

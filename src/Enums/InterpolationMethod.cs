@@ -9,6 +9,7 @@ namespace Common.Interfaces.Enums
 		/// Undefined is zero and differs from None, which means no interpolation.
 		/// </summary>
 		Undefined,
+		Default = Undefined,
 		None,
 		Cosine,
 		Cubic,

@@ -18,6 +18,10 @@ namespace Common.Interfaces.Enums
 		[EnumMember]
 		Undefined = 0,
 		/// <summary>
+		/// No side assigned.
+		/// </summary>
+		Unspecified = Undefined,
+		/// <summary>
 		/// Left side.
 		/// </summary>
 		[EnumMember]

@@ -10,6 +10,7 @@ namespace Common.Interfaces.Enums
 		/// None aliases Undefined, so both are zero.
 		/// </summary>
 		None = Undefined,
+		Disabled = Undefined,
 		Linear,
 		EqFF,
 		Custom,

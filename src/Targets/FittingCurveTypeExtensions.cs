@@ -52,7 +52,7 @@ namespace Common.Interfaces.Targets
         /// </summary>
         /// <param name="testId">The test identifier.</param>
         /// <returns><c>True</c> if the test id is a fitting REAR or REAG, <c>False</c> otherwise</returns>
-        public static bool IsFittingREAR(this TestId testId) => testId is >= TestId.REAR and <= TestId.REAG;
+        public static bool IsFittingREAR(this TestId testId) => testId is TestId.REAR or TestId.REAG;
         /// <summary>
         /// Indicates if the test id is a fitting coupler
         /// </summary>

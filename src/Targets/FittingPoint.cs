@@ -5,7 +5,7 @@ namespace Common.Interfaces.Targets
     /// <summary>
     /// Mutable frequency and gain point that converts explicitly to and from GainPoint.
     /// </summary>
-    public class FittingPoint : IProbePoint
+    public class FittingPoint : IPrimitiveProbePoint
     {
         public FittingPoint(int frequency, double gain)
         {

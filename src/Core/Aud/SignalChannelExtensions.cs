@@ -19,12 +19,11 @@ namespace Common.Interfaces.Core.Aud
         /// </summary>
         public static Earside OutputEarside(this ISignalChannel channel)
         {
-            // Starts from Undefined and discards the result of each Intersect call, so the result
-            // depends on whether Earside.Intersect changes its receiver.
+            // Starts from Undefined and combines the earside of each output into the result.
             var fullEarside = Earside.Undefined;
             foreach(var outputChannel in channel.OutputChannels)
             {
-                fullEarside.Intersect(outputChannel.Earside);
+                fullEarside = fullEarside.Intersect(outputChannel.Earside);
             }
             return fullEarside;
         }

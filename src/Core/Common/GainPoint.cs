@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 
 namespace Common.Interfaces.Core.Common
 {
-    public struct GainPoint : IProbePoint
+    public struct GainPoint : IPrimitiveProbePoint
     {
         int m_frequency;
         double m_gain;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 
 using Common.Interfaces.Enums;
 using Common.Interfaces.Hardware;
+using FilterType = Common.Interfaces.Core.Common.EqPoint.FilterType;
 
 namespace Common.Interfaces.Core.RemHit
 {

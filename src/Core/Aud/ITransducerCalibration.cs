@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Core.Aud
+{
+    /// <summary>
+    /// Calibration of one transducer.
+    /// </summary>
+    public interface ITransducerCalibration
+    {
+    }
+}

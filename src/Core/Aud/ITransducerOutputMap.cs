@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Core.Aud
+{
+    /// <summary>
+    /// Map of transducers to outputs.
+    /// </summary>
+    public interface ITransducerOutputMap
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.Interfaces.Core.RemHit
+{
+    /// <summary>
+    /// Averaging of the measurements.
+    /// </summary>
+    public enum AveragingMode
+    {
+        Undefined,
+    }
+}

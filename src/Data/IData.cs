@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Data
+{
+    /// <summary>
+    /// Data of a session or a test.
+    /// </summary>
+    public interface IData
+    {
+    }
+}

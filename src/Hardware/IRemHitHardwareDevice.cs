@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Hardware
+{
+    /// <summary>
+    /// A REM/HIT hardware device.
+    /// </summary>
+    public interface IRemHitHardwareDevice
+    {
+    }
+}

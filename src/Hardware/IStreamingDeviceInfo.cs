@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Hardware
+{
+    /// <summary>
+    /// Information on the streaming device.
+    /// </summary>
+    public interface IStreamingDeviceInfo
+    {
+    }
+}

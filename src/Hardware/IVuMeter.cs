@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Hardware
+{
+    /// <summary>
+    /// VU-Meter functionality.
+    /// </summary>
+    public interface IVuMeter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Playlists
+{
+    /// <summary>
+    /// A playlist of signals.
+    /// </summary>
+    public interface IPlaylist
+    {
+    }
+}

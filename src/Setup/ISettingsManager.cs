@@ -1,0 +1,9 @@
+namespace Common.Interfaces.Setup
+{
+    /// <summary>
+    /// Manager of the settings.
+    /// </summary>
+    public interface ISettingsManager
+    {
+    }
+}
