@@ -6,7 +6,7 @@ namespace Common.Interfaces.Data
     {
         /// <summary>
         /// Street parts form the first line, City/State/Zip/Country the second, e.g. "1 Main St,
-        /// Apt 2\r\nParis, 75001". Country falls back to CountryId when the name is empty and the
+        /// Apt 2\r\nParis 75001". Country falls back to CountryId when the name is empty and the
         /// id is nonzero.
         /// </summary>
         public static string GetFullAddress(this IAddress address, bool singleLine = false)
@@ -16,8 +16,7 @@ namespace Common.Interfaces.Data
             var sb = new StringBuilder();
             var sbSecond = new StringBuilder();
             sb.AppendPart(address.Address1, ", ");
-            // Address2 is appended with an empty separator, so it joins Address1 with no space.
-            sb.AppendPart(address.Address2, "");
+            sb.AppendPart(address.Address2, ", ");
             sbSecond.AppendPart(address.City, ", ");
             sbSecond.AppendPart(address.State, ", ");
             sbSecond.AppendPart(address.ZipCode, " ");

@@ -38,7 +38,7 @@ namespace Common.Interfaces.Enums
     public static class TransducerTypeExtensions
     {
         /// <summary>
-        /// BC allows Undefined or Right only; any value outside the enum throws.
+        /// BC allows Left or Right only; any value outside the enum throws.
         /// </summary>
         public static bool IsValid(this TransducerType type, Earside earside)
         {
@@ -47,10 +47,10 @@ namespace Common.Interfaces.Enums
                 case TransducerType.Undefined:
                     return false;
                 case TransducerType.BC:
-                    return earside == Earside.Undefined || earside == Earside.Right;
+                    return earside == Earside.Left || earside == Earside.Right;
                 case TransducerType.AC:
                 case TransducerType.FF:
-                    return earside == Earside.Undefined || earside == Earside.Right || earside == Earside.Both;
+                    return earside == Earside.Left || earside == Earside.Right || earside == Earside.Both;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(type), type, null);
             }

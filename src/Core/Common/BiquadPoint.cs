@@ -86,9 +86,8 @@ namespace Common.Interfaces.Core.Common
 
         public object Clone()
         {
-            // The clone receives the same AB array reference, so the source and the clone share
-            // their coefficients.
-            var result = new BiquadPoint(AB);
+            // The clone gets copies of A and B, so it does not share its coefficients with the source.
+            var result = new BiquadPoint(A, B);
             return result;
         }
 
