@@ -13,8 +13,6 @@ namespace Seldavex.MvvmTools.Converters
     {
         public static string Convert(object value, string adaptation)
         {
-            if (value == null)
-                return null;
             var field = value.GetType().GetField(value.ToString(), BindingFlags.Public | BindingFlags.Static);
             return field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
         }

@@ -65,7 +65,7 @@ namespace Seldavex.MvvmTools.Helpers.Implementations
         {
             var properties = new[] { typeof(T) }.Concat(typeof(T).GetInterfaces())
                 .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Instance))
-                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && !p.IsDefined(typeof(CloneIgnoreAttribute), true));
+                .Where(p => p.CanRead && p.CanWrite && !p.IsDefined(typeof(CloneIgnoreAttribute), true));
             foreach (var property in properties)
                 property.SetValue(target, property.GetValue(source));
             return target;

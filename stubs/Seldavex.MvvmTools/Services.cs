@@ -13,8 +13,7 @@ namespace Seldavex.MvvmTools.Services
 
         public static void Register<T>(T instance)
         {
-            lock (Services)
-                Services[typeof(T)] = instance;
+            Services[typeof(T)] = instance;
         }
 
         /// <summary>
@@ -22,18 +21,14 @@ namespace Seldavex.MvvmTools.Services
         /// </summary>
         public static T Resolve<T>()
         {
-            lock (Services)
-            {
-                if (Services.TryGetValue(typeof(T), out var instance))
-                    return (T)instance;
-            }
+            if (Services.TryGetValue(typeof(T), out var instance))
+                return (T)instance;
             throw new InvalidOperationException($"No {typeof(T).Name} is registered.");
         }
 
         public static T ResolveOrDefault<T>()
         {
-            lock (Services)
-                return Services.TryGetValue(typeof(T), out var instance) ? (T)instance : default;
+            return Services.TryGetValue(typeof(T), out var instance) ? (T)instance : default;
         }
     }
 }
