@@ -337,8 +337,8 @@ namespace Common.Interfaces.Enums
             // String value for XAML must be "dark" to get dark-colored brushes returned
             var isDark = (parameter as string == "dark");
 
-            // If value is null, GetType throws. Any non-Earside value gives null.
-            if (value.GetType() != typeof(Earside)) return null;
+            // A null or any non-Earside value gives null.
+            if (value?.GetType() != typeof(Earside)) return null;
 
             if (targetType == typeof(Brush))
             {

@@ -16,15 +16,15 @@ namespace Common.Interfaces.Enums
                     break;
                 
                 case RemCurveType.Gain:
-                    // Plain gain on a REAR test maps to REAG.
-                    if (testId == TestId.REAR)
+                    // Plain gain on a REAG test maps to REAG.
+                    if (testId == TestId.REAG)
                     {
                         return Targets.FittingCurveType.REAG;
                     }
                     break;
 
                 case RemCurveType.EqSpl:
-                    if (testId == TestId.REAR)
+                    if (testId == TestId.REAG)
                     {
                         return Targets.FittingCurveType.REAREqSpl;
                     }

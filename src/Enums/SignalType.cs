@@ -316,7 +316,7 @@ namespace Common.Interfaces.Enums
 
         /// <summary>
         /// Maps a signal to the signal whose calibration it reuses; unlisted signals calibrate as
-        /// themselves. Custom noise uses SpeechNoise, custom speech uses Tone.
+        /// themselves. Custom noise uses SpeechNoise, custom speech uses Speech.
         /// </summary>
         public static SignalType CalibrationSignal(this SignalType signal)
         {
@@ -335,7 +335,7 @@ namespace Common.Interfaces.Enums
                 case SignalType t when t >= SignalType.Custom1 && t <= SignalType.Custom10: // 31-40
                     return SignalType.SpeechNoise;
                 case SignalType t when t >= SignalType.CustomSpeech1 && t <= SignalType.CustomSpeech10: // 41-50
-                    return SignalType.Tone;
+                    return SignalType.Speech;
             }
             return signal;
         }

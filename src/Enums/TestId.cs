@@ -35,7 +35,7 @@ namespace Common.Interfaces.Enums
 		SoundField,
 
         HearingAidGain,
-        HearingAidFrequencyResponse,
+        HearingAidFrequencyResponse = 20,
 
 		// REM
 		REIG = 18, REUG, REUR = 25, REOG, REAG,
@@ -50,7 +50,7 @@ namespace Common.Interfaces.Enums
 		// HIT Probes
 		HitHfmTest, HitReceiverTest, HitReferenceMicTest, BatteryCurrentDraw, TelecoilTest,
         HitMicRecovery, HitLeakage, MaxOutput, UclDiscomfort, S2S, ReverseFrontToBack,
-	    FrequencyCharacteristics, InputOutput, Distortions, CurrentConsumptionFull, HearingAidMic,
+	    FrequencyCharacteristics, InputOutput, Distortions, CurrentConsumptionFull, HearingAidMic = 76,
         AttackRelease, ReceiverInDrop,
 
         Tinnitus = 72, HlsMha, Hls, Mha,
@@ -167,9 +167,9 @@ namespace Common.Interfaces.Enums
         {
             switch (testId)
             {
-                case TestId t when t >= TestId.Tympanometry && t <= TestId.UclSpeech:
+                case TestId t when t >= TestId.Tympanometry && t <= TestId.SoundField:
                     return ModuleId.Aud;
-                case TestId t when t > TestId.UclSpeech && t <= TestId.REUR:
+                case TestId t when t > TestId.SoundField && t <= TestId.REUR:
                 case TestId u when u >= TestId.REAR && u <= TestId.REWG:
                     return ModuleId.Rem;
                 case TestId t when t > TestId.REUR && t < TestId.REAR:

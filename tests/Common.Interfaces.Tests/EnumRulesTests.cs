@@ -158,7 +158,7 @@ namespace Common.Interfaces.Tests
             Assert.Equal(InputType.Undefined, SignalType.Ists.ToInputType());
             Assert.Equal(SignalType.Speech, SignalType.Aux.CalibrationSignal());
             Assert.Equal(SignalType.SpeechNoise, SignalType.Custom1.CalibrationSignal());
-            Assert.Equal(SignalType.Tone, SignalType.CustomSpeech10.CalibrationSignal());
+            Assert.Equal(SignalType.Speech, SignalType.CustomSpeech10.CalibrationSignal());
             Assert.Equal(SignalType.Chirp, SignalType.Chirp.CalibrationSignal());
         }
 
@@ -183,6 +183,8 @@ namespace Common.Interfaces.Tests
         {
             Assert.Equal(ModuleId.Aud, TestId.Tympanometry.ToModuleId());
             Assert.Equal(ModuleId.Aud, TestId.UclSpeech.ToModuleId());
+            Assert.Equal(ModuleId.Aud, TestId.SoundField.ToModuleId());
+            Assert.Equal(ModuleId.Rem, TestId.HearingAidGain.ToModuleId());
             Assert.Equal(ModuleId.Rem, TestId.REIG.ToModuleId());
             Assert.Equal(ModuleId.Rem, TestId.REUR.ToModuleId());
             Assert.Equal(ModuleId.Lsm, TestId.REOG.ToModuleId());
@@ -195,6 +197,8 @@ namespace Common.Interfaces.Tests
             Assert.Equal(ModuleId.Hit, TestId.HitMicRecovery.ToModuleId());
             Assert.Equal(ModuleId.HlsMha, TestId.Mha.ToModuleId());
             Assert.Equal(ModuleId.Tinnitus, TestId.Tinnitus.ToModuleId());
+            Assert.NotEqual(ModuleId.Tinnitus, TestId.HearingAidMic.ToModuleId());
+            Assert.Equal("REIG", TestId.REIG.ToShortString());
             Assert.Equal(ModuleId.VROA, TestId.TraditionalVRA.ToModuleId());
             Assert.Equal(ModuleId.VNG, TestId.VngHeadExhaustion.ToModuleId());
             Assert.Equal(ModuleId.VNG, TestId.VngSaccade.ToModuleId());
@@ -384,8 +388,9 @@ namespace Common.Interfaces.Tests
             Assert.False(TestId.Sampling.IsFittingCoupler());
             Assert.Equal(new[] { FittingCurveType.PeakSpl, FittingCurveType.LtasSpl, FittingCurveType.REARSpl }, TestId.REAR.ToFittingCurveTypes());
             Assert.Null(TestId.REUR.ToFittingCurveTypes());
-            Assert.Equal(FittingCurveType.REAG, RemCurveType.Gain.ToFittingCurveType(TestId.REAR));
-            Assert.Equal(FittingCurveType.REAREqSpl, RemCurveType.EqSpl.ToFittingCurveType(TestId.REAR));
+            Assert.Equal(FittingCurveType.REAG, RemCurveType.Gain.ToFittingCurveType(TestId.REAG));
+            Assert.Equal(FittingCurveType.Undefined, RemCurveType.Gain.ToFittingCurveType(TestId.REAR));
+            Assert.Equal(FittingCurveType.REAREqSpl, RemCurveType.EqSpl.ToFittingCurveType(TestId.REAG));
             Assert.Equal(FittingCurveType.REIG, RemCurveType.GainDiff.ToFittingCurveType(TestId.REIG));
             Assert.Equal(FittingCurveType.Undefined, RemCurveType.Output.ToFittingCurveType(TestId.REAG));
             Assert.Equal(FittingCurveType.LtasSpl, LsmCurveType.Ltas.ToFittingCurveType());
