@@ -5,16 +5,13 @@ using Common.Interfaces.Core.Common;
 
 namespace Common.Interfaces.Hardware
 {
-	/// <summary>
-	/// Microphone is MaskingGenerator OR 0x01, which is also the SignalGenerator bit.
-	/// </summary>
 	[Flags]
 	public enum MonitorCaps
 	{
 		None			= 0x00,
 		SignalGenerator	= 0x01,
 		MaskingGenerator= 0x02,
-		Microphone		= MaskingGenerator | 0x01,
+		Microphone		= 0x04,
 	}
 
 	/// <summary>

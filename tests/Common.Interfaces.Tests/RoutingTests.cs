@@ -120,5 +120,12 @@ namespace Common.Interfaces.Tests
             Assert.False(OutputPinType.BC.IsAC() || OutputPinType.AC1.IsFF());
             Assert.False(OutputPinType.Both.IsTransducer());
         }
+
+        [Fact]
+        public void MonitorCapsFlagsStandApart()
+        {
+            Assert.False((MonitorCaps.SignalGenerator | MonitorCaps.MaskingGenerator).HasFlag(MonitorCaps.Microphone));
+            Assert.False(MonitorCaps.Microphone.HasFlag(MonitorCaps.SignalGenerator));
+        }
     }
 }
