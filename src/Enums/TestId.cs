@@ -160,7 +160,7 @@ namespace Common.Interfaces.Enums
 
         /// <summary>
         /// Ranges are checked in order and rely on numeric values: 1-16 Aud, 17-25 and 29-34 Rem,
-        /// 26-28 Lsm, 35-43 Imp, 45-59 Hit. VNG tests are found by name prefix, so a new VNG member
+        /// 26-28 Lsm, 35-43 Imp, 45-62 Hit. VNG tests are found by name prefix, so a new VNG member
         /// must start with "Vng".
         /// </summary>
         public static ModuleId ToModuleId(this TestId testId)
