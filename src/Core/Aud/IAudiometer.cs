@@ -72,7 +72,7 @@ namespace Common.Interfaces.Core.Aud
         /// Optional arguments that are null presumably fall back to the channel's current settings;
         /// only the signature is given here.
         /// </summary>
-        double CalculateTargetOffset(ISignalChannel signalChannel, Earside earsdie, ITransducer transducer, int? frequency = null, SignalType? signalType = null, AudioMode? audioMode = null);
+        double CalculateTargetOffset(ISignalChannel signalChannel, Earside earside, ITransducer transducer, int? frequency = null, SignalType? signalType = null, AudioMode? audioMode = null);
 
         /// <summary>
         /// Returns a reference to Hardware Monitor module so that it can be controlled.

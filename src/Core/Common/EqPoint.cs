@@ -40,7 +40,7 @@ namespace Common.Interfaces.Core.Common
             Bandwidth = point.Bandwidth;
         }
 
-        public EqPoint(FilterType filter, int frequency, double level, double coeffQorBandwith = 1.0, bool isCoeffQ = true)
+        public EqPoint(FilterType filter, int frequency, double level, double coeffQorBandwidth = 1.0, bool isCoeffQ = true)
         {
             m_filter = filter;
             m_frequency = frequency;
@@ -48,14 +48,14 @@ namespace Common.Interfaces.Core.Common
             // The same argument is either a Q or a bandwidth; only the selected field is set, so
             // the other stays null.
             if(isCoeffQ)
-                m_q = coeffQorBandwith;
+                m_q = coeffQorBandwidth;
             else
-                m_bandwidth = coeffQorBandwith;
+                m_bandwidth = coeffQorBandwidth;
         }
 
         // compatibility only
-        public EqPoint(int frequency, double level, double coeffQorBandwith = 1.0, bool isCoeffQ = true) 
-            : this(FilterType.Peak, frequency, level, coeffQorBandwith, isCoeffQ)
+        public EqPoint(int frequency, double level, double coeffQorBandwidth = 1.0, bool isCoeffQ = true) 
+            : this(FilterType.Peak, frequency, level, coeffQorBandwidth, isCoeffQ)
         {
         }
         #endregion

@@ -38,8 +38,8 @@ namespace Common.Interfaces.Core.RemHit
         /// <summary>
         /// Equalization applies to both sides unless one side is given.
         /// </summary>
-        void SetSignalEqualization(IEqualization equalization, Earside esrside = Earside.Both);
-        void SetOutputEqualization(int index, IEqualization equalization, Earside esrside = Earside.Both);
+        void SetSignalEqualization(IEqualization equalization, Earside earside = Earside.Both);
+        void SetOutputEqualization(int index, IEqualization equalization, Earside earside = Earside.Both);
         /// <summary>
         /// Only the threshold is required; omitted compressor values are null.
         /// </summary>

@@ -107,7 +107,7 @@ namespace Common.Interfaces.Core.RemHit
         /// RECD points are stored per ear.
         /// </summary>
         GainPoint[] GetRecd(Earside earside);
-        void SetRecd(Earside earside, GainPoint[] recdPoins);
+        void SetRecd(Earside earside, GainPoint[] recdPoints);
         double[] ReferenceRms { get; }
         double ReferenceLevel { get; }
 
