@@ -10,7 +10,7 @@ namespace Common.Interfaces.Enums
         /// ScreenSide is a flag set. This is true when the two values share at least one bit, so
         /// Unspecified, whose value is zero, never includes anything.
         /// </summary>
-        public static bool Includes(this ScreenSide screenSide, ScreenSide includedScreenSide) => (screenSide & includedScreenSide) != (int)ScreenSide.Unspecified;
+        public static bool Includes(this ScreenSide screenSide, ScreenSide includedScreenSide) => (screenSide & includedScreenSide) != ScreenSide.Unspecified;
 
         public static int ToInt(this ScreenSide screenSide) => (int)screenSide;
 

@@ -44,11 +44,11 @@ namespace Common.Interfaces.Core.Aud
             {
                 // Equality uses exact floating-point comparison, so values that are close but not
                 // identical count as different.
-                if (o is NoiseShape @s)
+                if (o is NoiseShape shape)
                 {
-                    if (@s.Bandwidth == this.Bandwidth)
+                    if (shape.Bandwidth == this.Bandwidth)
                     {
-                        return @s.Slope == this.Slope;
+                        return shape.Slope == this.Slope;
                     }
                 }
                 return false;

@@ -35,9 +35,9 @@ namespace Common.Interfaces.Core.Aud
         {
             if (channel.OutputChannels != null)
             {
-                // Clears bits 29 and 30 on both sides, so output types that differ only in those
-                // bits count as the same output.
-                const int outputTypeMask = ~0x60000000;
+                // Clears the Left and Right bits on both sides, so output types that differ only in
+                // their side count as the same output.
+                const int outputTypeMask = ~(int)OutputType.Both;
                 foreach (var outputChannel in channel.OutputChannels)
                 {
                     if (((int)outputChannel.OutputType & outputTypeMask) == ((int)toOutputType & outputTypeMask))

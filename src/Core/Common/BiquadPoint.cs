@@ -87,8 +87,7 @@ namespace Common.Interfaces.Core.Common
         public object Clone()
         {
             // The clone gets copies of A and B, so it does not share its coefficients with the source.
-            var result = new BiquadPoint(A, B);
-            return result;
+            return new BiquadPoint(A, B);
         }
 
         #endregion

@@ -215,9 +215,8 @@ namespace Common.Interfaces.Core.Common
         /// </summary>
         public static double CalcBandwidth(double q)
         {
-            double temp = 1 / (2 * q);
-            double temp2 = Math.Log(temp + Math.Sqrt(temp * temp + 1));
-            return 2 / Math.Log(2) * temp2;
+            double inverseTwoQ = 1 / (2 * q);
+            return 2 / Math.Log(2) * Math.Log(inverseTwoQ + Math.Sqrt(inverseTwoQ * inverseTwoQ + 1));
         }
         #endregion
 
